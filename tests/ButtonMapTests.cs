@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Drives a real ButtonMap as Unity does: its private Update once a frame, input set through the stand-ins.
+public class ButtonMapTests
+{
+	ButtonMap			map = new ButtonMap();
+	List<string>		log = new List<string>();
+	List<Button>		entries;
+	Button				back;
+	
+	public ButtonMapTests()
+	{
+		entries = new List<Button> { Entry("e0"), Entry("e1"), Entry("e2") };
+		back = Entry("back");
+		Stick(0, 0, 0);
+		Press(false, false);
+	}
+	
+	Button Entry(string name)
+	{
+		Button button = new Button();
+		button.onClick = () => log.Add(name);
+		button.onChange = delta => log.Add(name + ":" + delta);
+		return button;
+	}
+	
+	string Highlight(List<Button> buttons)
+	{
+		return string.Concat(buttons.Select(button => button.isSelected ? 1 : 0));
+	}
+	
+	void Frames(int count)
+	{
+		for (int i = 0; i < count; i++)
+			typeof(ButtonMap).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, null);
+	}
+	
+	// Holds the left stick at (x, y) for a number of frames.
+	void Stick(float x, float y, int frames = 16)
+	{
+		OuyaInput.SetAxis(OuyaAxis.leftStickX, OuyaPlayer.player2, x);
+		OuyaInput.SetAxis(OuyaAxis.leftStickY, OuyaPlayer.player2, y);
+		Frames(frames);
+	}
+	
+	// Presses the buttons and holds them for 16 frames; only the first frame sees a key go down.
+	void Press(bool a, bool o)
+	{
+		OuyaInput.SetButton(OuyaButton.a, OuyaPlayer.player2, a);
+		OuyaInput.SetButton(OuyaButton.o, OuyaPlayer.player2, o);
+		Input.anyKeyDown = true;
+		Frames(1);
+		Input.anyKeyDown = false;
+		Frames(15);
+	}
+	
+	[Fact]
+	public void StickMovesHighlightAndChangesEntry()
+	{
+		map.Init(entries, null, back);
+		Assert.Equal("100", Highlight(entries));
+		Stick(0, -1);
+		Assert.Equal("010", Highlight(entries));
+		Stick(1, 0);
+		Stick(-1, 0);
+		Stick(0, 1);
+		Assert.Equal("100", Highlight(entries));
+		Assert.Equal(new[] { "e1:1", "e1:-1" }, log);
+	}
+	
+	[Fact]
+	public void ButtonsRunTheirClicks()
+	{
+		map.Init(entries, null, back);
+		Stick(0, -1);
+		Stick(0, 0, 0);
+		Press(true, false);
+		Press(false, true);
+		map.Init(entries, Entry("oButton"), back);
+		Press(false, true);
+		Assert.Equal(new[] { "back", "e1", "oButton" }, log);
+	}
+	
+	[Fact]
+	public void InitReplacesListAndDisableStops()
+	{
+		List<Button> others = new List<Button> { Entry("f0"), Entry("f1") };
+		map.Init(entries, null, back);
+		Stick(0, -1);
+		map.Init(others, null, back);
+		Assert.Equal("000", Highlight(entries));
+		Assert.Equal("10", Highlight(others));
+		map.Disable();
+		Stick(0, -1);
+		Press(true, true);
+		Assert.Equal("10", Highlight(others));
+		Assert.Empty(log);
+	}
+	
+	[Fact]
+	public void HeldStickRepeatsOnThe17thFrameAndStopsAtTheEnds()
+	{
+		map.Init(entries, null, back);
+		Stick(0, -1);
+		Assert.Equal("010", Highlight(entries));
+		Stick(0, -1, 1);
+		Assert.Equal("001", Highlight(entries));
+		Stick(0, -1, 40);
+		Assert.Equal("001", Highlight(entries));
+		Stick(0, 1, 64);
+		Assert.Equal("100", Highlight(entries));
+	}
+	
+	[Fact]
+	public void StickActsPastHalfDeflectionVerticalFirst()
+	{
+		map.Init(entries, null, back);
+		Stick(1, -1);
+		Assert.Equal("010", Highlight(entries));
+		Stick(0.5f, -0.5f);
+		Stick(-0.5f, 0.5f);
+		Assert.Equal("010", Highlight(entries));
+		Assert.Empty(log);
+	}
+	
+	[Fact]
+	public void HeldButtonsFireOnceAndAWins()
+	{
+		map.Init(entries, null, back);
+		Press(true, true);
+		Assert.Equal(new[] { "back" }, log);
+	}
+}
