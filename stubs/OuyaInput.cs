@@ -21,8 +21,8 @@ public enum OuyaButton
 
 public static class OuyaInput
 {
-	static Dictionary<(OuyaAxis, OuyaPlayer), float>	axes = new Dictionary<(OuyaAxis, OuyaPlayer), float>();
-	static HashSet<(OuyaButton, OuyaPlayer)>			buttonsDown = new HashSet<(OuyaButton, OuyaPlayer)>();
+	static Dictionary<(OuyaAxis, OuyaPlayer), float>	axes = new();
+	static HashSet<(OuyaButton, OuyaPlayer)>			buttonsDown = new();
 	
 	public static void UpdateControllers()
 	{

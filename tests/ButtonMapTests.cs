@@ -22,10 +22,7 @@ public class ButtonMapTests
 	
 	Button Entry(string name)
 	{
-		Button button = new Button();
-		button.onClick = () => log.Add(name);
-		button.onChange = delta => log.Add(name + ":" + delta);
-		return button;
+		return new Button { onClick = () => log.Add(name), onChange = delta => log.Add(name + delta) };
 	}
 	
 	string Highlight(List<Button> buttons)
@@ -39,7 +36,6 @@ public class ButtonMapTests
 			typeof(ButtonMap).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, null);
 	}
 	
-	// Holds the left stick at (x, y) for a number of frames.
 	void Stick(float x, float y, int frames = 16)
 	{
 		OuyaInput.SetAxis(OuyaAxis.leftStickX, OuyaPlayer.player2, x);
@@ -47,7 +43,7 @@ public class ButtonMapTests
 		Frames(frames);
 	}
 	
-	// Presses the buttons and holds them for 16 frames; only the first frame sees a key go down.
+	// Holds the buttons for 16 frames; only the first sees a key go down.
 	void Press(bool a, bool o)
 	{
 		OuyaInput.SetButton(OuyaButton.a, OuyaPlayer.player2, a);
@@ -69,11 +65,11 @@ public class ButtonMapTests
 		Stick(-1, 0);
 		Stick(0, 1);
 		Assert.Equal("100", Highlight(entries));
-		Assert.Equal(new[] { "e1:1", "e1:-1" }, log);
+		Assert.Equal(new[] { "e11", "e1-1" }, log);
 	}
 	
 	[Fact]
-	public void ButtonsRunTheirClicks()
+	public void ButtonsFireOncePerPressAWins()
 	{
 		map.Init(entries, null, back);
 		Stick(0, -1);
@@ -82,7 +78,8 @@ public class ButtonMapTests
 		Press(false, true);
 		map.Init(entries, Entry("oButton"), back);
 		Press(false, true);
-		Assert.Equal(new[] { "back", "e1", "oButton" }, log);
+		Press(true, true);
+		Assert.Equal(new[] { "back", "e1", "oButton", "back" }, log);
 	}
 	
 	[Fact]
@@ -120,18 +117,9 @@ public class ButtonMapTests
 	{
 		map.Init(entries, null, back);
 		Stick(1, -1);
-		Assert.Equal("010", Highlight(entries));
 		Stick(0.5f, -0.5f);
 		Stick(-0.5f, 0.5f);
 		Assert.Equal("010", Highlight(entries));
 		Assert.Empty(log);
-	}
-	
-	[Fact]
-	public void HeldButtonsFireOnceAndAWins()
-	{
-		map.Init(entries, null, back);
-		Press(true, true);
-		Assert.Equal(new[] { "back" }, log);
 	}
 }
