@@ -5,9 +5,10 @@ using System.Reflection;
 using UnityEngine;
 
 ButtonMap map = new ButtonMap();
-void Call(string method) => typeof(ButtonMap).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, null);
-Call("Awake");
-Call("Start");
+System.Action Method(string name) => typeof(ButtonMap).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate<System.Action>(map);
+Method("Awake")();
+Method("Start")();
+System.Action update = Method("Update");
 
 int volume = 5;
 List<Button> entries = new List<Button>
@@ -28,7 +29,7 @@ while ((line = System.Console.ReadLine()) != null)
 	for (int frame = 0; frame < 16; frame++)
 	{
 		Input.anyKeyDown = frame == 0 && (line == "a" || line == "o");
-		Call("Update");
+		update();
 	}
 	Debug.Log("Highlighted: " + names[entries.FindIndex(entry => entry.isSelected)]);
 }

@@ -32,8 +32,9 @@ public class ButtonMapTests
 	
 	void Frames(int count)
 	{
+		MethodInfo update = typeof(ButtonMap).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance);
 		for (int i = 0; i < count; i++)
-			typeof(ButtonMap).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, null);
+			update.Invoke(map, null);
 	}
 	
 	void Stick(float x, float y, int frames = 16)
