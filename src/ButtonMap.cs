@@ -41,11 +41,11 @@ public class ButtonMap : MonoBehaviour
 		AButton = A;
 		OButton = O;
 		buttons = new List<Button>();
+		currentButton = 0;
 		if (buttonsList != null)
 			buttons.AddRange(buttonsList);
 		if (buttons.Count > 0)
 		{
-			currentButton = 0;
 			buttons[0].Select();
 		}
 	}
@@ -106,13 +106,15 @@ public class ButtonMap : MonoBehaviour
 	void Left()
 	{
 		Debug.Log("Left");
-		buttons[currentButton].OnLeft();
+		if (buttons.Count > currentButton)
+			buttons[currentButton].OnLeft();
 	}
 	
 	void Right()
 	{
 		Debug.Log("Right");
-		buttons[currentButton].OnRight();
+		if (buttons.Count > currentButton)
+			buttons[currentButton].OnRight();
 	}
 	
 	void OClicked()
@@ -122,7 +124,7 @@ public class ButtonMap : MonoBehaviour
 		// Without an O button, O acts as confirm on the highlighted entry.
 		if (OButton != null)
 			OButton.OnClick();
-		else
+		else if (buttons.Count > currentButton)
 			buttons[currentButton].OnClick();
 	}
 	

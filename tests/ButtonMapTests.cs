@@ -89,6 +89,11 @@ public class ButtonMapTests
 		List<Button> others = new List<Button> { Entry("f0"), Entry("f1") };
 		map.Init(entries, null, back);
 		Stick(0, -1);
+		map.Init(null, null, back);
+		Stick(1, 0);
+		Stick(-1, 0);
+		Stick(0, 1);
+		Press(false, true);
 		map.Init(others, null, back);
 		Assert.Equal("000", Highlight(entries));
 		Assert.Equal("10", Highlight(others));
